@@ -1,4 +1,4 @@
-// Stand-in for Unity, its Input System and UI, and the scene that runs the robot.
+// Stand-in for Unity, its Input System and UI, and a start that runs the robot.
 global using Vector3 = System.Numerics.Vector3;
 using System.Reflection;
 using UnityEngine;
