@@ -16,7 +16,7 @@ public class RobotController : MonoBehaviour
 
     Vector2 move;
     float turn;
-    float spi;
+    float dampen;
     float waitT;
     float hits;
 
@@ -35,8 +35,8 @@ public class RobotController : MonoBehaviour
     {
         move = moveInput.ReadValue<Vector2>();
         turn = turnInput.ReadValue<float>();
-        spi = speedInput.ReadValue<float>();
-        Debug.Log(spi);
+        dampen = speedInput.ReadValue<float>();
+        Debug.Log(dampen);
 
         if(waitT >= 0) {
             waitT -= Time.deltaTime;
@@ -44,8 +44,8 @@ public class RobotController : MonoBehaviour
     }
 
     private void FixedUpdate() {
-        rb.velocity = new Vector3(move.y, 0, -move.x) * speed * (1 - 0.75f * spi);
-        rb.angularVelocity = new Vector3(0, turn * turnSpeed * (1 - 0.75f * spi), 0);
+        rb.velocity = new Vector3(move.y, 0, -move.x) * speed * (1 - 0.75f * dampen);
+        rb.angularVelocity = new Vector3(0, turn * turnSpeed * (1 - 0.75f * dampen), 0);
     }
 
     private void OnCollisionEnter(Collision collision) {
